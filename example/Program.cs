@@ -1,0 +1,2 @@
+// Does the Unity player's part: a game script starts the permissions request.
+AndroidPermissionsUsage.Instance.InitiatePermissionsUsage();
